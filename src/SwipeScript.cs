@@ -27,10 +27,11 @@ public class swipeScript : MonoBehaviour
     private void Update()
     {
         UpdateMobile();
+        UpdateEditor();
     }
 
     /// <summary>
-    /// Mouse version of UpdateMobile with the same drag behaviour; Update calls only UpdateMobile.
+    /// Mouse version of UpdateMobile with the same drag behaviour; Update calls both.
     /// </summary>
     private void UpdateEditor()
     {

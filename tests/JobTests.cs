@@ -152,6 +152,7 @@ public class JobTests
 
     [Theory]
     [InlineData(false)]
+    [InlineData(true)]
     public void CardFollowsTheDragAlongXAndReturnsOnRelease(bool mouse)
     {
         GameObject card = Card("b1.1");
