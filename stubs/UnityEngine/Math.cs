@@ -39,14 +39,12 @@ namespace UnityEngine
         }
     }
 
+    /// <summary>
+    /// Rotations are not kept by the stand-in: only identity is asked for.
+    /// </summary>
     public struct Quaternion
     {
-        public float x;
-        public float y;
-        public float z;
-        public float w;
-
-        public static Quaternion identity => new Quaternion { w = 1 };
+        public static Quaternion identity => new Quaternion();
     }
 
     public static class Random
