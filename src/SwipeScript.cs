@@ -51,7 +51,7 @@ public class swipeScript : MonoBehaviour
         else if (Input.GetMouseButtonUp(0))
         {
             rb.velocity = Vector2.zero;
-            rb.MovePosition(new Vector2(0, 0));
+            rb.MovePosition(Vector2.zero);
         }
     }
 
@@ -81,7 +81,7 @@ public class swipeScript : MonoBehaviour
                     // Velocity is cleared before the reset so the card does not keep drifting
                     // after being moved back to (0, 0).
                     rb.velocity = Vector2.zero;
-                    rb.MovePosition(new Vector2(0, 0));
+                    rb.MovePosition(Vector2.zero);
                     break;
             }
         }
