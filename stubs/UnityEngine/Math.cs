@@ -37,6 +37,8 @@ namespace UnityEngine
             this.y = y;
             this.z = z;
         }
+
+        public static Vector3 zero => new Vector3(0, 0, 0);
     }
 
     /// <summary>
