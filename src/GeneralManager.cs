@@ -41,9 +41,9 @@ public class GeneralManager : MonoBehaviour
     /// Sets the stage outright rather than adding to it; the triggers pass the next stage number
     /// directly.
     /// </summary>
-    public void stageCh(int change)
+    public void stageCh(int newStage)
     {
-        stage = change;
+        stage = newStage;
     }
 
     public void releasedSwitch(bool swit)
