@@ -2,7 +2,8 @@ using System.Collections;
 using UnityEngine;
 
 /// <summary>
-/// Drags a card horizontally with the first touch and returns it to the origin when the touch ends.
+/// Drags a card horizontally with the first touch or the mouse and returns it to the origin when
+/// the press ends.
 /// </summary>
 public class swipeScript : MonoBehaviour
 {
